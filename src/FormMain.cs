@@ -369,7 +369,8 @@ namespace GpsPlayer
             Left = (Screen.PrimaryScreen.WorkingArea.Width - (this.Width + map.Width)) / 2;
             Top = (Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2;
 
-            if (map != null && map.Visible && map.IsNeighor) {
+            // The map is placed at the main window's right before it is first shown.
+            if (map != null && map.IsNeighor) {
                 map.Height = this.Height;
                 map.Left = this.Left + this.Width;
                 map.Top = this.Top;
@@ -445,7 +446,6 @@ namespace GpsPlayer
             Region FormRegion = new Region(FormPath);
             pbList.Region = FormRegion;
             FormPath.Dispose();
-            FormRegion.Dispose();
 
             panelListBack.BackColor = GetColorDefault(); ;
             panelVideo.BackColor = bakColor;

@@ -1,0 +1,44 @@
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace GpsPlayer
+{
+    /// <summary>
+    /// Makes a left press and the mouse wheel anywhere over a panel, its rows included, reach the
+    /// panel's own MouseDown and MouseWheel handlers, in the panel's coordinates. It watches the
+    /// application's messages, so it needs no user32 call.
+    /// </summary>
+    public class MousePreview : IMessageFilter
+    {
+        private const int WM_LBUTTONDOWN = 0x0201;
+        private const int WM_MOUSEWHEEL = 0x020A;
+        private const BindingFlags Protected = BindingFlags.Instance | BindingFlags.NonPublic;
+        private static readonly MethodInfo OnMouseDown = typeof(Control).GetMethod("OnMouseDown", Protected);
+        private static readonly MethodInfo OnMouseWheel = typeof(Control).GetMethod("OnMouseWheel", Protected);
+
+        private readonly Panel panel;
+
+        public MousePreview(Panel panel) {
+            this.panel = panel;
+            Application.AddMessageFilter(this);
+            panel.Disposed += (s, e) => Application.RemoveMessageFilter(this);
+        }
+
+        public bool PreFilterMessage(ref Message m) {
+            if (m.Msg != WM_LBUTTONDOWN && m.Msg != WM_MOUSEWHEEL) return false;
+            Control target = Control.FromHandle(m.HWnd);
+            // The panel's own messages reach it without help.
+            if (target == null || target == panel || !panel.Contains(target)) return false;
+            Point p = panel.PointToClient(Control.MousePosition);
+            if (m.Msg == WM_LBUTTONDOWN) {
+                // The row keeps its own press too, for its double-click.
+                OnMouseDown.Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+                return false;
+            }
+            int delta = (short)((long)m.WParam >> 16);
+            OnMouseWheel.Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.None, 0, p.X, p.Y, delta) });
+            return true;
+        }
+    }
+}
