@@ -256,6 +256,8 @@ namespace GpsPlayer
             this.SettingVolumne();
             this.SettingMile();
             buttonPlay.Focus();
+            // Restores the last playlist.
+            new Thread(GetFileThread).Start(SynchronizationContext.Current);
         }
 
         private void SettingMile() {

@@ -71,7 +71,7 @@ namespace WMPLib
                     long end = r.BaseStream.Length;
                     long moov = FindBox(r, 0, end, "moov");
                     if (moov < 0) return 0;
-                    long mvhd = FindBox(r, moov, moov + BoxSize(r, moov), "mvhd");
+                    long mvhd = FindBox(r, moov + 8, moov + BoxSize(r, moov), "mvhd");
                     if (mvhd < 0) return 0;
                     r.BaseStream.Position = mvhd + 8;
                     int version = r.ReadByte();
@@ -87,10 +87,8 @@ namespace WMPLib
             }
         }
 
-        // Offset of the first box of that type among the boxes from start to end (a parent's
-        // children start 8 bytes into it), or -1.
-        private static long FindBox(BinaryReader r, long start, long end, string type) {
-            long pos = start == 0 ? 0 : start + 8;
+        // Offset of the first box of that type among the boxes from pos to end, or -1.
+        private static long FindBox(BinaryReader r, long pos, long end, string type) {
             while (pos + 8 <= end) {
                 long size = BoxSize(r, pos);
                 r.BaseStream.Position = pos + 4;
