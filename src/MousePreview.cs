@@ -29,16 +29,28 @@ namespace GpsPlayer
             if (m.Msg != WM_LBUTTONDOWN && m.Msg != WM_MOUSEWHEEL) return false;
             Control target = Control.FromHandle(m.HWnd);
             // The panel's own messages reach it without help.
-            if (target == null || target == panel || !panel.Contains(target)) return false;
+            if (target == null || target == panel) return false;
             Point p = panel.PointToClient(Control.MousePosition);
             if (m.Msg == WM_LBUTTONDOWN) {
+                if (!panel.Contains(target)) return false;
                 // The row keeps its own press too, for its double-click.
                 OnMouseDown.Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
                 return false;
             }
+            // The wheel goes to the control with the focus: it is the panel's while the cursor is
+            // over the part of the panel that shows.
+            if (target.FindForm() != panel.FindForm() || !VisibleBounds().Contains(Control.MousePosition)) return false;
             int delta = (short)((long)m.WParam >> 16);
             OnMouseWheel.Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.None, 0, p.X, p.Y, delta) });
             return true;
+        }
+
+        // The panel's screen rectangle, clipped by its parents.
+        private Rectangle VisibleBounds() {
+            Rectangle r = panel.RectangleToScreen(panel.ClientRectangle);
+            for (Control c = panel.Parent; c != null; c = c.Parent)
+                r.Intersect(c.RectangleToScreen(c.ClientRectangle));
+            return panel.Visible ? r : Rectangle.Empty;
         }
     }
 }

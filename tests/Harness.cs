@@ -102,6 +102,12 @@ namespace GpsPlayer.Tests
 
         public static void Press(this object form, string handler) => form.Call(handler, form, EventArgs.Empty);
 
+        /// <summary>Runs xdotool, which moves, presses and drags the real pointer on the display.</summary>
+        public static void Xdo(string args) {
+            Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false }).WaitForExit();
+            Wait(300);
+        }
+
         public static AxWindowsMediaPlayer Player(this FormMain f) => f.Get<AxWindowsMediaPlayer>("axWindowsMediaPlayer1");
 
         public static string TextOf(this FormMain f, string control) => Do(() => f.Get<Control>(control).Text);
