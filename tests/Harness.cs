@@ -27,7 +27,6 @@ namespace GpsPlayer.Tests
         static Ui() {
             Environment.CurrentDirectory = Work;
             Console.SetOut(TextWriter.Synchronized(Out));
-            AppDomain.CurrentDomain.UnhandledException += (s, e) => File.AppendAllText("/tmp/debug.txt", "UNHANDLED " + e.ExceptionObject + "\n");
             var ready = new ManualResetEvent(false);
             Control c = null;
             var t = new Thread(() => {
@@ -115,8 +114,7 @@ namespace GpsPlayer.Tests
         /// <summary>Plays the clips from the program's Open, and waits for the first one's GPS.</summary>
         public static void OpenClips(this FormMain f, params string[] clips) {
             f.Call("AppendFiles", new object[] { clips });
-            if (!Until(() => !f.Get<bool>("isGps") && f.Player().playState == WMPLib.WMPPlayState.wmppsPlaying))
-                File.AppendAllText("/tmp/debug.txt", "DEBUG ctx=" + Do(() => "" + SynchronizationContext.Current) + " isGps=" + f.Get<bool>("isGps") + " state=" + f.Player().playState + " sel=" + typeof(FormMain).GetField("itemSelected", Flags).GetValue(null) + "\n" + Out + "\n");
+            Until(() => !f.Get<bool>("isGps") && f.Player().playState == WMPLib.WMPPlayState.wmppsPlaying);
         }
     }
 
