@@ -23,7 +23,6 @@ namespace GpsPlayer.Tests
         [Fact]
         public void TwoClicksWriteThePartBetweenThemAsAMov() {
             string folder = NewSaveFolder();
-            Directory.CreateDirectory(folder);
             var f = Ui.Open();
             try {
                 f.OpenClips(Clips.Make("long.mp4", 40));
