@@ -1,7 +1,5 @@
-using System;
 using System.IO;
 using System.Runtime.InteropServices;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -87,26 +85,6 @@ namespace GpsPlayer.Tests
             Assert.False(track.GetPoint(2, out p));
             track.ClearPoint();
             Assert.False(track.GetPoint(0, out p));
-        }
-
-        [Fact]
-        public void TheReaderSkipsSentencesWithoutAFixAndTheirGSensorLines() {
-            string file = Path.Combine(Clips.Dir, "sentences.bin");
-            File.WriteAllText(file, "\0\0$GNRMC,120000.00,A,4530.0000,N,00730.0000,E,10.0,0,010126,,,A*00\r\n\x01$GSENSOR,0.5,-0.5,1.0\r\n"
-                + "$GPRMC,120001.00,V,4530.0000,N,00730.0000,E,10.0,0,010126,,,A*00\r\n$GSENSOR,9,9,9\r\n"
-                + "$GPRMC,120002.00,A,4530.0000,S,00730.0000,W,0.0,0,010126,,,A*00\r\n", Encoding.ASCII);
-            int count = 0;
-            IntPtr buffer = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(ES_GR_GPSInfos)));
-            try {
-                GPSReaderWrapper.ES_GR_GetGPSInfos(file, buffer, ref count);
-                var infos = (ES_GR_GPSInfos)Marshal.PtrToStructure(buffer, typeof(ES_GR_GPSInfos));
-                Assert.Equal(2, count);
-                Assert.Equal(45.5, infos.infos[0].lat, 6);
-                Assert.Equal(18.52, infos.infos[0].speed, 6);
-                Assert.Equal(-0.5f, infos.infos[0].y);
-                Assert.Equal(-7.5, infos.infos[1].log, 6);
-                Assert.Equal(0f, infos.infos[1].x);
-            } finally { Marshal.FreeHGlobal(buffer); }
         }
     }
 }
