@@ -54,7 +54,7 @@ namespace GpsPlayer
         private bool isMute = false;
         /// <summary>
         /// True while GPS loading runs. It blocks switching clips and position updates until
-        /// SetGpsBackground clears it.
+        /// SetGpsBackground clears it, or GetGpsPointThread when it finds no clip to read.
         /// </summary>
         private bool isGps = false;
         private bool isPlay = false;
@@ -116,18 +116,23 @@ namespace GpsPlayer
         {
             if (this.WindowState == FormWindowState.Minimized && axWindowsMediaPlayer1.playState == WMPLib.WMPPlayState.wmppsPlaying)
             {
-                axWindowsMediaPlayer1.Ctlcontrols.pause();
-                // isPlay records that this method did the pausing. Restoring the window resumes
-                // only that pause, and a pause made by the user stays paused.
-                isPlay = true;
+                // This runs on a worker thread, so the player is driven, and isPlay set, on the UI
+                // thread. isPlay records that this method did the pausing. Restoring the window
+                // resumes only that pause, and a pause made by the user stays paused.
+                Invoke(new Action(() => {
+                    axWindowsMediaPlayer1.Ctlcontrols.pause();
+                    isPlay = true;
+                }));
             }
             else if (this.WindowState != FormWindowState.Minimized && isPlay)
             {
                 // The wait before resuming runs on the worker thread started by the caller, never
                 // on the UI thread.
                 Thread.Sleep(400);
-                axWindowsMediaPlayer1.Ctlcontrols.play();
-                isPlay = false;
+                Invoke(new Action(() => {
+                    axWindowsMediaPlayer1.Ctlcontrols.play();
+                    isPlay = false;
+                }));
             }
         }
         protected override void WndProc(ref Message m)
@@ -143,9 +148,10 @@ namespace GpsPlayer
                     // Default handling runs first, so points away from the edge band keep the
                     // result it produced.
                     base.WndProc(ref m);
-                    // LParam holds screen coordinates, X in the low 16 bits and Y in the next 16.
-                    // They are made client-relative before the edge tests.
-                    p = new Point((int)m.LParam & 0xffff, (int)m.LParam >> 16 & 0xffff);
+                    // LParam holds screen coordinates, X in the low 16 bits and Y in the next 16,
+                    // each signed, as a monitor left of or above the primary one gives negative
+                    // ones. They are made client-relative before the edge tests.
+                    p = new Point((short)(long)m.LParam, (short)((long)m.LParam >> 16));
                     p = PointToClient(p);
              
                     // The resize band is 5 px wide. Corners are tested first, so a point in two
@@ -325,9 +331,12 @@ namespace GpsPlayer
             }).Start();
         }
 
+        private EventHandler doubleClickHandler;
+
         private void SetDoubleClickListen() {
             //订阅双击装备
-            var handler = new EventHandler((o, e1) => {
+            // One handler serves every call, so a control that has it already is not given it twice.
+            var handler = doubleClickHandler = doubleClickHandler ?? new EventHandler((o, e1) => {
                 // 文件正在读取
                 if (isGps) return;
 
@@ -356,6 +365,7 @@ namespace GpsPlayer
             // The delegate is declared first so the lambda can call itself for nested controls.
             addListener = cs => {
                 foreach (Control c in cs) {
+                    c.DoubleClick -= handler;
                     c.DoubleClick += handler;
                     addListener(c.Controls);
                 }
@@ -559,19 +569,26 @@ namespace GpsPlayer
                     // between them. A thumb of 20 px or less is a plain fill. A zero height makes
                     // the Bitmap constructor throw, and the catch only logs it.
                     Bitmap b = new Bitmap(pbScrollBar.Width, pbScrollBar.Height);
+                    Image old = pbScrollBar.Image;
                     pbScrollBar.Image = b;
+                    old?.Dispose();
 
                     Graphics g = Graphics.FromImage(pbScrollBar.Image);
                     g.DrawImage(Properties.Resources.block_up, new Point(0, 0));
                     SolidBrush blueBrush = new SolidBrush(Color.FromArgb(145, 145, 145));
                     Rectangle greenRect = new Rectangle(0, 7, 16, b.Height - 14);
                     g.FillRectangle(blueBrush, greenRect);
+                    blueBrush.Dispose();
                     g.DrawImage(Properties.Resources.block_down, new Point(0, b.Height - 7));
+                    g.Dispose();
                 } else {
                     Bitmap b = new Bitmap(pbScrollBar.Width, pbScrollBar.Height);
+                    Image old = pbScrollBar.Image;
                     pbScrollBar.Image = b;
+                    old?.Dispose();
                     Graphics g = Graphics.FromImage(pbScrollBar.Image);
                     g.Clear(Color.FromArgb(145, 145, 145));
+                    g.Dispose();
                 }
             }
             catch (Exception ex) { System.Console.WriteLine(ex.Message); }
@@ -1161,12 +1178,12 @@ namespace GpsPlayer
         private void GetGpsPointThread(object o) {
 
             // 全部文件搜索完成
-            if (itemSelected < 0) return;
+            if (itemSelected < 0) { isGps = false; return; }
 
             // itemSelected indexes listOfFile, so the selection must point at the clip being
             // played.
             string file = listOfFile[itemSelected].ToString();
-            if (!File.Exists(file)) return;
+            if (!File.Exists(file)) { isGps = false; return; }
             var d = Environment.CurrentDirectory + "\\gps\\";
             var fileName = new FileInfo(file).Name;
             var fileMd5 = MD5Wrapper.GetMD5(file);
@@ -1188,6 +1205,7 @@ namespace GpsPlayer
                     IntPtr intPtr = Marshal.AllocHGlobal(structSize);
                     Marshal.Copy(block, 0, intPtr, structSize);
                     gpsInfor = (ES_GR_GPSInfos)Marshal.PtrToStructure(intPtr, gpsInfor.GetType());
+                    Marshal.FreeHGlobal(intPtr);
 
                     // The entry count comes from the copied byte length. For example, 4000 bytes
                     // with a 40-byte entry gives gpsCount = 100, and an empty cache gives 0.
@@ -1202,15 +1220,24 @@ namespace GpsPlayer
                 gpsCount = 0;
                 GPSReaderWrapper.ES_GR_GetGPSInfos(file, intPtr, ref gpsCount);
                 gpsInfor = (ES_GR_GPSInfos)Marshal.PtrToStructure(intPtr, gpsInfor.GetType());
+                Marshal.FreeHGlobal(intPtr);
             }
 
             // o must be the UI SynchronizationContext captured in LoadMapTrackAmba. Map and track
-            // updates are posted back to it so they never run on this worker thread.
+            // updates are posted back to it so they never run on this worker thread, with the file
+            // that was read.
             SynchronizationContext ctx = o as SynchronizationContext;
-            ctx.Post(SetGpsBackground, null);
+            ctx.Post(SetGpsBackground, file);
         }
 
         private void SetGpsBackground(object o) {
+            // A clip that became current while this load ran is loaded now in its place.
+            if (itemSelected >= 0 && !listOfFile[itemSelected].Equals(o)) {
+                threadGPS.Join();
+                isGps = false;
+                LoadMapTrackAmba();
+                return;
+            }
             // 文件读取失败则跳过
             if (gpsInfor.infos == null) {
                 isGps = false;
@@ -1231,8 +1258,8 @@ namespace GpsPlayer
         }
 
         /// <summary>
-        /// The map and track are cleared even when a load is already running. That load then fills
-        /// the track for whichever clip is current when it finishes.
+        /// The map and track are cleared even when a load is already running. When that load ends,
+        /// SetGpsBackground loads the clip that is current then.
         /// </summary>
         private void LoadMapTrackAmba() {
             map.ClearGPSPoint();
@@ -1491,11 +1518,13 @@ namespace GpsPlayer
                 Rectangle ra = new Rectangle(0, 0, this.panelHead.Width, this.panelHead.Height);
                 Brush linearGradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(ra, startColor, stopColor, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 g.FillRectangle(linearGradientBrush, ra);
+                linearGradientBrush.Dispose();
                 // The second gradient covers the lower half with the colors reversed. Its brush
                 // still spans the full height.
                 Rectangle rb = new Rectangle(0, this.panelHead.Height / 2, this.panelHead.Width, this.panelHead.Height);
                 Brush linearGradientBrush2 = new System.Drawing.Drawing2D.LinearGradientBrush(ra, stopColor, startColor, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 g.FillRectangle(linearGradientBrush2, rb);
+                linearGradientBrush2.Dispose();
             }
             catch (SystemException ex) { MessageBox.Show(ex.Message); }
 
@@ -1589,6 +1618,8 @@ namespace GpsPlayer
         /// 展开列表视频窗
         /// </summary>
         private void DisplayList() {
+            // A step still queued by the timer when the slide ended is dropped.
+            if (!timerMove.Enabled) return;
 
             // for display list of video file       
             int fileLeft = tpFileView.Left;
@@ -1614,6 +1645,7 @@ namespace GpsPlayer
         /// 隐藏列表视频窗
         /// </summary>
         private void HideList() {
+            if (!timerMove.Enabled) return;
             int fileLeft = tpFileView.Left;
             int pD = panelVideo.Width;
             int delta = pD - fileLeft;
@@ -2038,7 +2070,7 @@ namespace GpsPlayer
         private void FormMain_DragDrop(object sender, DragEventArgs e) {
             String[] files = (String[])e.Data.GetData(DataFormats.FileDrop);
             // Folders are accepted and expanded by AppendFiles.
-            if (files.Length == 0) return;
+            if (files == null || files.Length == 0) return;
             this.AppendFiles(files);
         }
 

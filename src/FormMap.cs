@@ -358,11 +358,13 @@ namespace GpsPlayer
                 rect = new Rectangle(0, 0, panelHead.Width, panelHead.Height);
                 Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, backColor1, backColor2, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 g.FillRectangle(brush, rect);
+                brush.Dispose();
                 // The bottom half is painted again with the reversed gradient, which is laid out
                 // over the whole header.
                 Rectangle rectBottom = new Rectangle(0, panelHead.Height / 2, panelHead.Width, panelHead.Height);
                 Brush brush1 = new System.Drawing.Drawing2D.LinearGradientBrush(rect, backColor2, backColor1, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 g.FillRectangle(brush1, rectBottom);
+                brush1.Dispose();
             }
             catch (SystemException ex)
             {

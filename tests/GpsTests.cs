@@ -43,6 +43,14 @@ namespace GpsPlayer.Tests
                 f.OpenClips(Clips.Make("south.mp4", 4, south: true));
                 Assert.True(Ui.Until(() => Ui.Out.ToString().Contains("moveAndCenter(-22.505000,-114.083333)")));
                 Assert.Equal("22.505000°", f.TextOf("labelLatitude"));
+                // a clip that starts while the last one's readings still load gets its own
+                string north = Clips.Make("g.mp4", 6);
+                Ui.Do(() => {
+                    f.Call("AppendFiles", new object[] { new[] { north } });
+                    f.Player().Ctlcontrols.previous();
+                    Ui.Out.GetStringBuilder().Clear();
+                });
+                Assert.True(Ui.Until(() => !f.Get<bool>("isGps") && Ui.Out.ToString().Contains("moveAndCenter(-22.505000,-114.083333)")));
             } finally { f.Shut(); }
         }
 
@@ -54,6 +62,14 @@ namespace GpsPlayer.Tests
                 Ui.Wait(1200);
                 Assert.Equal("00.000000°", f.TextOf("labelLatitude"));
                 Assert.False(f.Get<bool>("isGps"));
+                // nor does a clip whose file has gone, and the clips still change
+                string gone = Clips.Make("gone.mp4", 2, gps: false);
+                f.Call("AppendRecNames", new object[] { new[] { gone } });
+                File.Delete(gone);
+                f.Press("ButtonNext_Click");
+                Assert.True(Ui.Until(() => !f.Get<bool>("isGps") && f.Player().playState == WMPLib.WMPPlayState.wmppsStopped));
+                f.Press("ButtonPrevious_Click");
+                Assert.True(Ui.Until(() => f.Player().currentMedia.sourceURL.EndsWith("nogps.mp4")));
             } finally { f.Shut(); }
         }
 
