@@ -575,10 +575,10 @@ namespace GpsPlayer
 
                     Graphics g = Graphics.FromImage(pbScrollBar.Image);
                     g.DrawImage(Properties.Resources.block_up, new Point(0, 0));
-                    SolidBrush blueBrush = new SolidBrush(Color.FromArgb(145, 145, 145));
-                    Rectangle greenRect = new Rectangle(0, 7, 16, b.Height - 14);
-                    g.FillRectangle(blueBrush, greenRect);
-                    blueBrush.Dispose();
+                    SolidBrush fillBrush = new SolidBrush(Color.FromArgb(145, 145, 145));
+                    Rectangle fillRect = new Rectangle(0, 7, 16, b.Height - 14);
+                    g.FillRectangle(fillBrush, fillRect);
+                    fillBrush.Dispose();
                     g.DrawImage(Properties.Resources.block_down, new Point(0, b.Height - 7));
                     g.Dispose();
                 } else {
@@ -599,22 +599,22 @@ namespace GpsPlayer
         /// becomes 62. Only 0 to 999 is shown, and any other value leaves the digits as they were.
         /// </summary>
         private void SetSpeed(int kilometer) {
-            int _speeker;
+            int speed;
             if (isKM) {
-                _speeker = kilometer;
+                speed = kilometer;
             } else {
-                _speeker = (int)(kilometer * 1.0f / 1.609344f);
+                speed = (int)(kilometer * 1.0f / 1.609344f);
             }
-            if (_speeker >= 0 && _speeker < 1000) {
-                int h1 = _speeker / 100;
-                int h2 = (_speeker % 100) / 10;
-                int h3 = (_speeker % 10);
+            if (speed >= 0 && speed < 1000) {
+                int h1 = speed / 100;
+                int h2 = (speed % 100) / 10;
+                int h3 = (speed % 10);
                 // Leading zeros are blank, so 7 shows as "  7" and 85 as " 85".
-                if (_speeker < 10) {
+                if (speed < 10) {
                     SetNumber(this.pbHundred, -1);
                     SetNumber(this.pbTen, -1);
                     SetNumber(this.pbOne, h3);
-                } else if (_speeker < 100) {
+                } else if (speed < 100) {
                     SetNumber(this.pbHundred, -1);
                     SetNumber(this.pbTen, h2);
                     SetNumber(this.pbOne, h3);
@@ -1091,8 +1091,8 @@ namespace GpsPlayer
                 uci[n++] = new UserControlItem(file, i++);
             }
             //save file names
-            string[] s2 = (string[])listOfFile.ToArray(typeof(string));
-            MyClass.SaveListFile(s2);
+            string[] names = (string[])listOfFile.ToArray(typeof(string));
+            MyClass.SaveListFile(names);
 
             ListAddRange(uci);
             // Reset so BrightSelectedItem(0) is not skipped when item 0 was already selected.
@@ -1126,8 +1126,8 @@ namespace GpsPlayer
 
             ListAddRange(uci);
             //save file names
-            string[] s2 = (string[])listOfFile.ToArray(typeof(string));
-            MyClass.SaveListFile(s2);
+            string[] names = (string[])listOfFile.ToArray(typeof(string));
+            MyClass.SaveListFile(names);
             ModifyPNButtonStatus();
             SetDoubleClickListen();
             SetVscrollBar();
@@ -1282,7 +1282,7 @@ namespace GpsPlayer
 
         private static int countHover = 0;
         private bool isMouseHove = false;
-        private static int nn = 0;
+        private static int moveEventCount = 0;
         /// <summary>
         /// For example, 3725 s shows as 01:02:05, and anything under an hour as mm:ss. A rate other
         /// than 1 is appended, as in "x2".
@@ -1393,10 +1393,10 @@ namespace GpsPlayer
         /// </summary>
         private void SetGPSPositionIcon()
         {
-            double miliSecond = axWindowsMediaPlayer1.Ctlcontrols.currentPosition;
+            double seconds = axWindowsMediaPlayer1.Ctlcontrols.currentPosition;
 
             GPSPoint gpsPoint;
-            if (!track.GetPoint(miliSecond, out gpsPoint)) return;
+            if (!track.GetPoint(seconds, out gpsPoint)) return;
 
             if (axWindowsMediaPlayer1.playState == WMPLib.WMPPlayState.wmppsStopped) {
                 ClearGPSText();
@@ -1743,8 +1743,8 @@ namespace GpsPlayer
             vScrollBar1.Value = 0;
             vScrollBar1.Maximum = 0;
             //save file names
-            var s2 = (string[])listOfFile.ToArray(typeof(string));
-            MyClass.SaveListFile(s2);
+            var names = (string[])listOfFile.ToArray(typeof(string));
+            MyClass.SaveListFile(names);
             SetVscrollBar();
         }
 
@@ -1760,22 +1760,22 @@ namespace GpsPlayer
             }
             catch (Exception exp) { System.Console.WriteLine(exp.Message); }
 
-            UserControlItem wo = null;
+            UserControlItem removed = null;
             // Panel controls are kept in ItemIndex order, so the selected item is met before any
-            // item with a higher index. wo is therefore set before wo.Height is read.
+            // item with a higher index. removed is therefore set before removed.Height is read.
             foreach (Control cl in panelList.Controls) {
                 UserControlItem uci = (UserControlItem)cl;
                 if (uci.ItemIndex == i) {
-                    wo = (UserControlItem)cl;
+                    removed = (UserControlItem)cl;
                 } else if (uci.ItemIndex > i) {
                     // Every later item moves up one index and one row. For example, deleting index
                     // 2 of 5 turns items 3 and 4 into 2 and 3 and lifts them by Height + 2 pixels.
                     uci.ItemIndex--;
-                    uci.Top -= wo.Height + 2;
+                    uci.Top -= removed.Height + 2;
                 }
             }
             if (count == 1) itemSelected = -1;
-            panelList.Controls.Remove(wo);
+            panelList.Controls.Remove(removed);
             // Cleared so the BrightSelectedItem calls below are not skipped when the new selection
             // has the same index as the deleted item.
             itemSelected = -1;
@@ -1794,9 +1794,9 @@ namespace GpsPlayer
             SetVscrollBar();
             ModifyPNButtonStatus();
             //save file names
-            string[] s2 = (string[])listOfFile.ToArray(typeof(string));
-            MyClass.SaveListFile(s2);
-            wo.Dispose();
+            string[] names = (string[])listOfFile.ToArray(typeof(string));
+            MyClass.SaveListFile(names);
+            removed.Dispose();
         }
 
         private void MenuAbout_Click(object sender, EventArgs e) {
@@ -2128,15 +2128,15 @@ namespace GpsPlayer
             int itop = pbVscrollTop.Top + pbVscrollTop.Height;
             int idown = pbVscrollDown.Top - pbScrollBar.Height;
 
-            // Drag moves are thinned out using the shared static counter nn. Events with nn from
-            // 10 to 14 are handled and the rest return, so 5 of every 14 move events move the
-            // thumb.
-            nn++;
-            if (nn < 10) {
+            // Drag moves are thinned out using the shared static counter moveEventCount. Events
+            // with moveEventCount from 10 to 14 are handled and the rest return, so 5 of every 14
+            // move events move the thumb.
+            moveEventCount++;
+            if (moveEventCount < 10) {
                 return;
             }
-            if (nn > 13) {
-                nn = 0;
+            if (moveEventCount > 13) {
+                moveEventCount = 0;
             }
             //如果鼠标左键按下，则改变按钮位置
             if (MoveFlag) {
