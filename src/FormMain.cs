@@ -110,7 +110,7 @@ namespace GpsPlayer
                     }
                 }
             }
-            catch (Exception ex) { System.Console.WriteLine(ex.Message.ToString()); }
+            catch (Exception ex) { System.Console.WriteLine(ex.Message); }
         }
         private void ChangePlayStatus()
         {
@@ -139,7 +139,6 @@ namespace GpsPlayer
         {
             if (m.Msg == 0x14) return; //WM_ERASEBKGND
             Point p;
-            Thread t;
             switch (m.Msg)
             {
 
@@ -200,8 +199,7 @@ namespace GpsPlayer
                     base.WndProc(ref m);
                     // ChangePlayStatus runs on its own thread because it may sleep for 400 ms
                     // before resuming.
-                    t = new Thread(ChangePlayStatus);
-                    t.Start();
+                    new Thread(ChangePlayStatus).Start();
                     break;
                 // Only presses on the form surface itself arrive here. Child controls get their
                 // own messages, which is why the header, title and logo call moveMainForm from
@@ -454,12 +452,11 @@ namespace GpsPlayer
             tpFileView.Height = panelVideo.Height;
             tpFileView.Top = 0;
             // Round corner of the pictureBox
-            GraphicsPath FormPath = CreateRoundedRectanglePath(pbList.ClientRectangle, KH_HTBOTTOM);
-            Region FormRegion = new Region(FormPath);
-            pbList.Region = FormRegion;
+            GraphicsPath FormPath = CreateRoundedRectanglePath(pbList.ClientRectangle, 15);
+            pbList.Region = new Region(FormPath);
             FormPath.Dispose();
 
-            panelListBack.BackColor = GetColorDefault(); ;
+            panelListBack.BackColor = GetColorDefault();
             panelVideo.BackColor = bakColor;
             tlpListBack.BackColor = bakColor;
             tpFileView.BackColor = Color.Black;
@@ -490,7 +487,7 @@ namespace GpsPlayer
                     ListAddRangeCallBack d = new ListAddRangeCallBack(this.ListAddRange);
 
                     this.Invoke(d, new object[] { uci });
-                } catch (Exception ex) { System.Console.WriteLine(ex.Message.ToString()); }
+                } catch (Exception ex) { System.Console.WriteLine(ex.Message); }
             } else {
                 try {
                     for (int i = 0; i < uci.Length; i++) {
@@ -522,10 +519,9 @@ namespace GpsPlayer
 
             panelList.HorizontalScroll.Visible = false;
             panelListBack.HorizontalScroll.Visible = false;
-            // The constant is 20. Above 20 files the range comes from the fixed 72 px row pitch,
-            // so 25 files give 25 * 72 - 2 = 1798. Otherwise it comes from the panel's display
-            // rectangle.
-            if (listOfFile.Count > default(int) + 20) {
+            // Above 20 files the range comes from the fixed 72 px row pitch, so 25 files give
+            // 25 * 72 - 2 = 1798. Otherwise it comes from the panel's display rectangle.
+            if (listOfFile.Count > 20) {
                 vScrollBar1.Minimum = 0;
                 vScrollBar1.Maximum = listOfFile.Count * 72 - 2;
                 // For example, Maximum 1798, a bar height of 300 and a panel height of 500 give
@@ -544,12 +540,10 @@ namespace GpsPlayer
             if (vScrollBar1.Maximum <= vScrollBar1.LargeChange) {
                 pbScrollBar.Height = panelVscroll.Height - pbVscrollTop.Height - pbVscrollDown.Height;
             } else {
-                int i1 = panelVscroll.Height - pbVscrollTop.Height - pbVscrollDown.Height;
-                int i2 = 2000;
+                int trackHeight = panelVscroll.Height - pbVscrollTop.Height - pbVscrollDown.Height;
                 // The thumb shrinks as the scroll range grows but never reaches zero. For example,
                 // a 400 px track with a range of 1798 gives 2000 * 400 / 3798 = 210 px.
-                int x3 = ((i2 * i1) / (vScrollBar1.Maximum - vScrollBar1.Minimum + i2));
-                pbScrollBar.Height = x3;
+                pbScrollBar.Height = 2000 * trackHeight / (vScrollBar1.Maximum - vScrollBar1.Minimum + 2000);
             }
             // The panel's own range is kept equal to the hidden bar, so the direct
             // VerticalScroll.Value assignments in the scroll handlers stay inside it.
@@ -603,7 +597,7 @@ namespace GpsPlayer
             if (isKM) {
                 speed = kilometer;
             } else {
-                speed = (int)(kilometer * 1.0f / 1.609344f);
+                speed = (int)(kilometer / 1.609344f);
             }
             if (speed >= 0 && speed < 1000) {
                 int h1 = speed / 100;
@@ -723,7 +717,7 @@ namespace GpsPlayer
 
                 }
             }
-            catch (Exception ex) { System.Console.WriteLine(ex.Message.ToString()); }
+            catch (Exception ex) { System.Console.WriteLine(ex.Message); }
         }
 
         private void PanelHead_MouseDown(object sender, MouseEventArgs e) {
@@ -735,8 +729,7 @@ namespace GpsPlayer
             // The state is set before the thread starts, so ChangePlayStatus sees Minimized.
             this.WindowState = FormWindowState.Minimized;
 
-            Thread t = new Thread(new ThreadStart(ChangePlayStatus));
-            t.Start();
+            new Thread(ChangePlayStatus).Start();
         }
 
         /// <summary>
@@ -770,7 +763,7 @@ namespace GpsPlayer
                 // Label positions come from pbGsensorTextX for all three boxes, so the boxes must
                 // be the same height.
                 System.Drawing.Point p2 = new System.Drawing.Point(2, pbGsensorTextX.Height / 2 - 12);
-                System.Drawing.Point p3 = new System.Drawing.Point(0, pbGsensorTextX.Height - 25 + 0);
+                System.Drawing.Point p3 = new System.Drawing.Point(0, pbGsensorTextX.Height - 25);
                 g.DrawString("1", new System.Drawing.Font("Malgun_Gothic", 9), System.Drawing.Brushes.White, p1);
                 g.DrawString("0", new System.Drawing.Font("Malgun_Gothic", 9), System.Drawing.Brushes.White, p2);
                 g.DrawString("-1", new System.Drawing.Font("Malgun_Gothic", 9), System.Drawing.Brushes.White, p3);
@@ -791,9 +784,7 @@ namespace GpsPlayer
             // share one height and vertical position.
             int height = pbGsensorX.Height;
             int top_textbox = pbGsensorTextX.Top;
-            int move_y = (int)(top_textbox + height / 2 - (height / 2) * value);
-            PictureBox pb = axis;
-            pb.Top = move_y;
+            axis.Top = (int)(top_textbox + height / 2 - (height / 2) * value);
         }
 
         private void ButtonStop_Click(object sender, EventArgs e) {
@@ -832,11 +823,10 @@ namespace GpsPlayer
             if (ws == WMPLib.WMPPlayState.wmppsPlaying || ws == WMPLib.WMPPlayState.wmppsPaused ||
                 ws == WMPLib.WMPPlayState.wmppsScanForward || ws == WMPLib.WMPPlayState.wmppsScanReverse)
             {
-                double temp = axWindowsMediaPlayer1.settings.rate;
                 // rateList entries are powers of two and exact as doubles, so IndexOf can find a
                 // rate written from this list. A rate that is not in the list gives -1, so Reverse
                 // leaves it unchanged.
-                int index = rateList.IndexOf(temp);
+                int index = rateList.IndexOf(axWindowsMediaPlayer1.settings.rate);
                 if (index > 0)
                     axWindowsMediaPlayer1.settings.rate = rateList[index - 1];
             }
@@ -847,10 +837,9 @@ namespace GpsPlayer
             if (ws == WMPLib.WMPPlayState.wmppsPlaying || ws == WMPLib.WMPPlayState.wmppsPaused ||
                 ws == WMPLib.WMPPlayState.wmppsScanForward || ws == WMPLib.WMPPlayState.wmppsScanReverse)
             {
-                double temp = axWindowsMediaPlayer1.settings.rate;
                 // At 16 nothing changes. A rate not in rateList gives index -1, so Forward sets
                 // 0.0625, the first entry.
-                int index = rateList.IndexOf(temp);
+                int index = rateList.IndexOf(axWindowsMediaPlayer1.settings.rate);
                 if (index < rateList.Count - 1)
                     axWindowsMediaPlayer1.settings.rate = rateList[index + 1];
             }
@@ -967,8 +956,7 @@ namespace GpsPlayer
         private void BarVoice_OnValueChanged(PlayBarEX.MusicBar sender, double Value) {
             // Moving the slider always unmutes.
             isMute = false;
-            int val = (int)Value;
-            ResetVoiceStates(val);
+            ResetVoiceStates((int)Value);
         }
 
         /// <summary>
@@ -1082,13 +1070,13 @@ namespace GpsPlayer
         /// </summary>
         private void AddToListView() {
             panelList.Controls.Clear();
-            int i = 0;
             int count = listOfFile.Count;
             UserControlItem[] uci = new UserControlItem[count];
             int n = 0;
 
             foreach (string file in listOfFile) {
-                uci[n++] = new UserControlItem(file, i++);
+                uci[n] = new UserControlItem(file, n);
+                n++;
             }
             //save file names
             string[] names = (string[])listOfFile.ToArray(typeof(string));
@@ -1111,7 +1099,6 @@ namespace GpsPlayer
             // the position in listOfFile and in the player playlist, as long as the panel holds
             // exactly one item per earlier file.
             int index = panelList.Controls.Count;
-            int n = index;
             int count = listOfFile.Count;
             // The array is sized to the whole listOfFile, which already holds the new files, but
             // only the first list.Count slots are filled. ListAddRange skips the null slots.
@@ -1120,8 +1107,7 @@ namespace GpsPlayer
 
             foreach (string file in list) {
                 axWindowsMediaPlayer1.currentPlaylist.appendItem(axWindowsMediaPlayer1.newMedia(file));
-                UserControlItem name = new UserControlItem(file, index++);
-                uci[g++] = name;
+                uci[g++] = new UserControlItem(file, index++);
             }
 
             ListAddRange(uci);
@@ -1323,8 +1309,7 @@ namespace GpsPlayer
             WMPLib.WMPPlayState ws = axWindowsMediaPlayer1.playState;
             if (ws.Equals(WMPLib.WMPPlayState.wmppsPlaying) || ws.Equals(WMPLib.WMPPlayState.wmppsScanForward) || ws.Equals(WMPLib.WMPPlayState.wmppsScanReverse)) {
                 buttonPlay.Image = Properties.Resources.bt_pause_default;
-                int i = listOfFile.IndexOf(axWindowsMediaPlayer1.currentMedia.sourceURL);
-                BrightSelectedItem(i);
+                BrightSelectedItem(listOfFile.IndexOf(axWindowsMediaPlayer1.currentMedia.sourceURL));
                 // GPS data is reloaded only when playing starts within the first 5 percent of the
                 // bar. A new clip starts at 0 and reloads, while resuming a paused clip mid-way
                 // does not. dragBar suppresses the reload during the brief play/pause in
@@ -1410,7 +1395,7 @@ namespace GpsPlayer
                     this.labelLatitude.Text = GetGPSString('N', gpsPoint.lat);
                     this.pictureBox7.Image = Properties.Resources.pop_N;
                 } else {
-                    this.labelLatitude.Text = GetGPSString('S', -1 * gpsPoint.lat);
+                    this.labelLatitude.Text = GetGPSString('S', -gpsPoint.lat);
                     this.pictureBox7.Image = Properties.Resources.pop_S;
                 }
 
@@ -1418,7 +1403,7 @@ namespace GpsPlayer
                     this.labelLongitude.Text = GetGPSString('E', gpsPoint.lon);
                     this.pictureBox8.Image = Properties.Resources.pop_E;
                 } else {
-                    this.labelLongitude.Text = GetGPSString('W', -1 * gpsPoint.lon);
+                    this.labelLongitude.Text = GetGPSString('W', -gpsPoint.lon);
                     this.pictureBox8.Image = Properties.Resources.pop_W;
                 }
 
@@ -1491,7 +1476,7 @@ namespace GpsPlayer
                 DrawRoundMainWindows();
                 map.DrawRoundMapWindows();
             }
-            catch (Exception ex) { System.Console.WriteLine(ex.Message.ToString()); }
+            catch (Exception ex) { System.Console.WriteLine(ex.Message); }
 
         }
 
@@ -1766,7 +1751,7 @@ namespace GpsPlayer
             foreach (Control cl in panelList.Controls) {
                 UserControlItem uci = (UserControlItem)cl;
                 if (uci.ItemIndex == i) {
-                    removed = (UserControlItem)cl;
+                    removed = uci;
                 } else if (uci.ItemIndex > i) {
                     // Every later item moves up one index and one row. For example, deleting index
                     // 2 of 5 turns items 3 and 4 into 2 and 3 and lifts them by Height + 2 pixels.
@@ -2140,7 +2125,7 @@ namespace GpsPlayer
             }
             //如果鼠标左键按下，则改变按钮位置
             if (MoveFlag) {
-                int updown = Convert.ToInt16(e.Y - yPos);
+                int updown = e.Y - yPos;
                 pbScrollBar.Visible = false;
                 if (pbScrollBar.Top + updown < itop) {
                     pbScrollBar.Top = itop;

@@ -182,8 +182,6 @@ namespace GpsPlayer
                 this.Width = 450;
             }
 
-            Color color = Color.FromArgb(43, 43, 43);
-
             this.BackColor = Color.Black;
             tlpMap.BackColor = Color.DimGray;
 
@@ -223,7 +221,7 @@ namespace GpsPlayer
             }
             catch (Exception e)
             {
-                Console.WriteLine(e.Message.ToString());
+                Console.WriteLine(e.Message);
             }
 
         }
@@ -295,7 +293,7 @@ namespace GpsPlayer
             if (Math.Abs(this.Left - leftDis) <= 5)
             {
                 IsNeighor = true;
-                this.Left = mainFormInstance.Left + mainFormInstance.Width;
+                this.Left = leftDis;
                 this.Top = mainFormInstance.Top;
                 this.Height = mainFormInstance.Height;
             }
@@ -354,8 +352,7 @@ namespace GpsPlayer
                 Graphics g = e.Graphics;
                 Color backColor1 = Color.FromArgb(43, 43, 43);
                 Color backColor2 = Color.FromArgb(82, 82, 82);
-                Rectangle rect;
-                rect = new Rectangle(0, 0, panelHead.Width, panelHead.Height);
+                Rectangle rect = new Rectangle(0, 0, panelHead.Width, panelHead.Height);
                 Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, backColor1, backColor2, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 g.FillRectangle(brush, rect);
                 brush.Dispose();
